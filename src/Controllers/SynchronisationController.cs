@@ -1,0 +1,32 @@
+using System;
+using System.Web.Http;
+using HoleInOneAdminAPI.Models;
+using HoleInOneAdminAPI.Utils;
+using System.Configuration;
+
+namespace HoleInOneAdminAPI.Controllers
+{
+    [RoutePrefix("api/sync")]
+    public class SynchronisationController:ApiController
+    {
+        Log logger = new Log();
+        [HttpPost]
+        [Route("synchronizedatabase")]
+        public IHttpActionResult SynchronizeDatabase()
+        {
+            try
+            {
+                string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSynchronisation"];
+                var objHttpClientHelper = new HttpClientHelper();
+                string Url = "api/sync/synchronizedatabase";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url ,null).Result;
+                return Ok(result);
+            }
+            catch (Exception ex)
+            {
+                logger.Error(": error in SynchronizeDatabase " + ex.Message);
+                return Ok("Please, try again");
+            }
+        }
+    }
+}
