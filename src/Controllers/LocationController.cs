@@ -1,4 +1,3 @@
-using HoleInOneAdminAPI.Adapters;
 using System;
 using System.Configuration;
 using System.Web;

@@ -1,10 +1,12 @@
 using Newtonsoft.Json;
 using System;
+using System.Net;
 using System.Net.Http;
+using System.Net.Http.Formatting;
 using System.Configuration;
 using System.Security.Claims;
 using System.Web.Http;
-using System.Web.Http.Cors;
+using System.Web.Security;
 using HoleInOneAdminAPI.Utils;
 
 namespace HoleinOneAdminAPI.Controllers
@@ -13,6 +15,27 @@ namespace HoleinOneAdminAPI.Controllers
     public class UserController : ApiController
     {
         HoleInOneAdminAPI.Models.Log logger = new HoleInOneAdminAPI.Models.Log();
+
+        /// <summary>
+        /// Signs a user in with the form fields grant_type=password, username and password: answers
+        /// a bearer token carrying the user's name, UserID and role, and mails the user an OTP.
+        /// </summary>
+        [HttpPost]
+        [Route("~/token")]
+        public IHttpActionResult Token(FormDataCollection form)
+        {
+            HoleInOneAdminAPI.Services.AuthenticationService userMgt = new HoleInOneAdminAPI.Services.AuthenticationService();
+            HoleInOneAdminAPI.Models.UserAccess user = form == null ? null : userMgt.ValidateUser(form.Get("username"), form.Get("password"));
+            if (user == null)
+            {
+                return Content(HttpStatusCode.BadRequest, new { error = "invalid_grant" });
+            }
+            TimeSpan lifetime = FormsAuthentication.Timeout;
+            var ticket = new FormsAuthenticationTicket(1, user.UserName, DateTime.Now, DateTime.Now.Add(lifetime), false, user.UserID + "|" + user.RoleName);
+            userMgt.SendOTP(user.Email);
+            logger.Debug(user.Email + Constants.OTP_GENERATED);
+            return Ok(new { access_token = FormsAuthentication.Encrypt(ticket), token_type = "bearer", expires_in = (int)lifetime.TotalSeconds });
+        }
 
         /// <summary>
         /// Validate OTP 

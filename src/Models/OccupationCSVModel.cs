@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace HoleInOneAdminAPI.Models
+{
+    /// <summary>
+    /// One row of an uploaded occupation code CSV.
+    /// </summary>
+    public class OccupationCSVModel
+    {
+        /// <summary>
+        /// The rest of the record as the client posted it, relayed unchanged.
+        /// </summary>
+        [JsonExtensionData]
+        public IDictionary<string, JToken> OtherFields { get; set; }
+    }
+}
