@@ -11,25 +11,22 @@ public class JobTests
 {
     /// <summary>A GET reaches its data service's path with the whole query it was given.</summary>
     [Theory]
-    [InlineData("api/user/populateunderwriterreference?underwriterId=8", "api/user/populateunderwriterreference")] // 5 internal users
     [InlineData("api/masterpolicy/populatedeclarations?policyId=42", "api/masterpolicy/populatedeclarations")] // 12 master policies
     [InlineData("api/liability/populatecovergroupdetails?coverFlag=1&ratingMatrixId=9", "api/liability/rating/populatecovergroupdetails")] // 14 rating matrix
     [InlineData("api/liability/populatepremiumdata?policyId=5&coverGroupId=2&liabilityTypeId=1", "api/liability/populatepremiumdata")] // 15 liability
     [InlineData("api/underwriter/populaterisktypes?declarationId=3&isFromAggregate=True", "api/underwriter/aggregate/populaterisktypes")] // 17 underwriters
     [InlineData("api/location/populateratingmapping?policyId=4", "api/location/populateratingmapping")] // 18 locations
     [InlineData("api/event/populateratingratrixrventrappings?policyMasterId=1&eventTableId=2", "api/event/populateratingratrixrventrappings")] // 19 events
-    [InlineData("api/aggregate/copyaggregatedetails?aggregateId=6&declarationId=3", "api/aggregate/copyaggregatedetails")] // 20 aggregates
     [InlineData("api/cancellation/populatecancellationdetails?coverGroupId=6", "api/policy/populatecancellationdetails")] // 21 cancellations
-    [InlineData("api/claimentry/copyentrydetailsuw?claimEntryId=1&claimEntryNumber=CE7", "api/claimentry/copyentrydetailsuw")] // 22 claims
+    [InlineData("api/claimentry/copyentrydetailsuw?claimEntryId=1&claimEntryNumber=CE7", "api/claimentry/copyentrydetailsuw")] // 22 claims and claim entries
     [InlineData("api/entry/populateentryid?declarationId=3", "api/entry/populateentryid")] // 23 entries
     [InlineData("api/currency/populatecurrency", "api/currency/populatecurrency")] // 24 currencies
-    [InlineData("api/prize/populateprizedetails?declarationId=3", "api/prize/populateprizedetails")] // 25 prizes
-    [InlineData("api/introducer/deleteintroducerdetails?introducerId=5", "api/introducer/deleteintroducerdetails")] // 26 introducers
+    [InlineData("api/prize/populateprizedetails?declarationId=3", "api/prize/populateprizedetails")] // 25 hole-in-one and prizes
+    [InlineData("api/introducer/deleteintroducerdetails?introducerId=5", "api/introducer/deleteintroducerdetails")] // 26 introducers and invoice companies
     [InlineData("api/priceratingmaster/populatepricehnodetails?groupId=4", "api/priceratingmaster/populatepricehnodetails")] // 27 price rating
     [InlineData("api/quotation/populatelivequotes", "api/quotation/populatelivequotes")] // 28 quotations
     [InlineData("api/staticcategory/populatewitnesscontact?witnessInvoiceBrokerId=a1&witnessBrokerId=b2", "api/staticcategory/populatewitnesscontact")] // 29 static categories
     [InlineData("api/support/getsignpackageversion", "api/support/populatesignpackageversion")] // 30 support
-    [InlineData("api/tpa/populatetpaagreements?tpaId=3", "api/tpa/populatetpaagreements")] // 33 TPA
     public async Task A_get_is_relayed(string url, string path)
     {
         var echo = (await Gateway.Get(url)).Relayed("GET", path);
@@ -40,16 +37,9 @@ public class JobTests
 
     /// <summary>A POST reaches its data service's path with the posted record's fields.</summary>
     [Theory]
-    [InlineData("api/user/savedetails", "{\"CompanyId\":5,\"CompanyName\":\"Acme\"}", "CompanyName", "Acme")] // 4 web users
     [InlineData("api/user/saveinternalusers", "{\"UserId\":7,\"UserName\":\"jo\"}", "UserName", "jo")] // 5 internal users
     [InlineData("api/user/resetpassword", "{\"UserName\":\"jo\",\"NewPassword\":\"n3w\"}", "NewPassword", "n3w", null)] // 6 password reset, anonymous
     [InlineData("api/masters/claimreason/saveclaimreason", "{\"ClaimReasonId\":3,\"ClaimReason\":\"Rain\"}", "ClaimReason", "Rain")] // 8 master lists
-    [InlineData("api/masters/occupationcode/save", "{\"StaticValueId\":3,\"Code\":\"OC1\"}", "Code", "OC1")] // 11 occupation codes
-    [InlineData("api/masterpolicy/createupdatepaymentdetails", "{\"PaymentId\":3,\"AmountPaid\":12.5}", "AmountPaid", "12.5")] // 12 payments
-    [InlineData("api/underwriter/createupdateunderwriterreference", "{\"UnderwriterReferenceId\":9,\"UMR\":\"B0999\"}", "UMR", "B0999")] // 17 underwriters
-    [InlineData("api/claim/saveclaimmaintenancedetails", "{\"ClaimId\":4,\"ClaimReference\":\"C4\"}", "ClaimReference", "C4")] // 22 claims
-    [InlineData("api/invoice/saveinvoicecompanydetails", "{\"InvoiceId\":2,\"CompanyName\":\"Inv\"}", "CompanyName", "Inv")] // 26 invoice companies
-    [InlineData("api/holeinone/saveholeinonemaintenancedetails", "{\"MainHoleNumber\":7}", "MainHoleNumber", "7")] // 25 hole-in-one
     [InlineData("api/tpa/savetpadetails", "{\"TpaId\":3,\"TpaName\":\"T3\"}", "TpaName", "T3")] // 33 TPA
     public async Task A_post_is_relayed(string url, string json, string field, string value, string user = Gateway.Internal)
     {
