@@ -68,7 +68,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAdvertisementDetails AdvertiseLinkId:" + advertisementLink.AdvertiseLinkId + " " + ex.Message);
+                this.logger.Error(": error in DeleteAdvertisementDetails AdvertiseLinkId:" + advertisementLink?.AdvertiseLinkId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }

@@ -94,6 +94,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
         }
 
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpGet]
         [Route("refreshaggregatelimit")]
         public IHttpActionResult RefreshAggregateLimit()
@@ -113,6 +114,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
         }
 
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpGet]
         [Route("getdefaultaggregatelimit")]
         public IHttpActionResult GetDefaultAggregateLimit()
@@ -148,7 +150,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveAggregateLimitDetails AggregateLimitID:" + aggregateLimitDetail.AggregateLimitID + " " + ex.Message);
+                this.logger.Error(": error in SaveAggregateLimitDetails AggregateLimitID:" + aggregateLimitDetail?.AggregateLimitID + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }
@@ -169,7 +171,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveAggregationDetails AgregationId:" + aggregationDetail.AgregationId + " DeclarationId:" + aggregationDetail.DeclarationId + " EventId:" + aggregationDetail.EventId + ex.Message);
+                this.logger.Error(": error in SaveAggregationDetails AgregationId:" + aggregationDetail?.AgregationId + " DeclarationId:" + aggregationDetail?.DeclarationId + " EventId:" + aggregationDetail?.EventId + ex.Message);
                 return base.Ok("Please, try again");
             }
         }
@@ -190,7 +192,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAggregateLimitDetail AggregateLimitID:" + aggregateLimitDetail.AggregateLimitID + " " + ex.Message);
+                this.logger.Error(": error in DeleteAggregateLimitDetail AggregateLimitID:" + aggregateLimitDetail?.AggregateLimitID + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }
@@ -211,7 +213,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAggregation AgregationId:" + aggregationDetail.AgregationId + " " + ex.Message);
+                this.logger.Error(": error in DeleteAggregation AgregationId:" + aggregationDetail?.AgregationId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }

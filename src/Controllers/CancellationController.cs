@@ -105,7 +105,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCancellation CoverGroupId:" + cancellationData.CoverGroupId + " " + ex.Message);
+                this.logger.Error(": error in SaveCancellation CoverGroupId:" + cancellationData?.CoverGroupId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }
@@ -165,7 +165,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCancellationRatings CoverGroupId:" + nonAppearanceData.CoverGroupId + " " + ex.Message);
+                this.logger.Error(": error in SaveCancellationRatings CoverGroupId:" + nonAppearanceData?.CoverGroupId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }

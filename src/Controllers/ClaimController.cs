@@ -65,7 +65,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveClaimMaintenanceDetails ClaimId:" + claimDetail.ClaimId + " " + ex.Message);
+                this.logger.Error(": error in SaveClaimMaintenanceDetails ClaimId:" + claimDetail?.ClaimId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }

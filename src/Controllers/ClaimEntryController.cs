@@ -45,7 +45,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveClaimEntryDetails ClaimEntryId:" + claimEntryDetail.ClaimEntryId + " " + ex.Message);
+                this.logger.Error(": error in SaveClaimEntryDetails ClaimEntryId:" + claimEntryDetail?.ClaimEntryId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }
@@ -65,7 +65,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteClaimEntryDetails ClaimEntryId:" + claimEntryDetail.ClaimEntryId + " " + ex.Message);
+                this.logger.Error(": error in DeleteClaimEntryDetails ClaimEntryId:" + claimEntryDetail?.ClaimEntryId + " " + ex.Message);
                 return base.Ok("Please, try again");
             }
         }

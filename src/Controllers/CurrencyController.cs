@@ -64,9 +64,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // If model binding left the currency null, this line throws inside the catch, and
-                // the request fails without the "try again" reply.
-                logger.Error(": error in SaveCurrencyDetails ID:"+ currency.ID + " " +ex.Message);
+                logger.Error(": error in SaveCurrencyDetails ID:"+ currency?.ID + " " +ex.Message);
                 return Ok("Please, try again");
             }
 
@@ -91,9 +89,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // Reading currencyMaster.ID throws when the body was null, so this error path
-                // depends on a bound model.
-                logger.Error(": error in DeleteCurrencyDetails ID:" + currencyMaster.ID + " " +ex.Message);
+                logger.Error(": error in DeleteCurrencyDetails ID:" + currencyMaster?.ID + " " +ex.Message);
                 return Ok("Please, try again");
             }
             

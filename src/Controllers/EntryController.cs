@@ -57,9 +57,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch(Exception ex)
             {
-                // A null entryDetail makes this logging line throw, so the exception escapes the
-                // catch and the fixed reply is never sent.
-                logger.Error(": error in SaveEntryDetails EntryId:"+entryDetail.EntryId + " " +ex.Message);
+                logger.Error(": error in SaveEntryDetails EntryId:"+entryDetail?.EntryId + " " +ex.Message);
                 return Ok("Please, try again");
             }
             
@@ -106,8 +104,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch(Exception ex)
             {
-                // As in the save action, the EntryId is read without a null check on entryDetail.
-                logger.Error(": error in DeleteEntryDetails EntryId:"+entryDetail.EntryId + " " +ex.Message);
+                logger.Error(": error in DeleteEntryDetails EntryId:"+entryDetail?.EntryId + " " +ex.Message);
                 return Ok("Please, try again");
             }
             

@@ -103,9 +103,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // If eventMaster is null, this line throws from inside the catch, and the fixed
-                // reply is skipped.
-                logger.Error(": error in SaveEventDetails eventListId:"+eventMaster.eventListId + " " +ex.Message);
+                logger.Error(": error in SaveEventDetails eventListId:"+eventMaster?.eventListId + " " +ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -126,7 +124,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch(Exception ex)
             {
-                logger.Error(": error in DeleteEventList eventListId:"+eventMaster.eventListId + " " +ex.Message);
+                logger.Error(": error in DeleteEventList eventListId:"+eventMaster?.eventListId + " " +ex.Message);
                 return Ok("Please, try again");
             }
             
@@ -148,9 +146,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch(Exception ex)
             {
-                // This reads PolicyMasterId from the bound DTO, which must not be null for the log
-                // line to succeed.
-                logger.Error(": error in SaveSchemeEventMapping PolicyMasterId:"+schemeEventMapping.PolicyMasterId + " " +ex.Message);
+                logger.Error(": error in SaveSchemeEventMapping PolicyMasterId:"+schemeEventMapping?.PolicyMasterId + " " +ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -174,7 +170,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // The log records RatingMatrixId only, so failures for the same matrix cannot be
                 // told apart in the log.
-                logger.Error(": error in SaveEventGroupDetails RatingMatrixId:"+eventMasterDTO.RatingMatrixId + " " +ex.Message);
+                logger.Error(": error in SaveEventGroupDetails RatingMatrixId:"+eventMasterDTO?.RatingMatrixId + " " +ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -61,9 +61,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // A null holeInOne body makes this log line throw, so the exception escapes this
-                // method.
-                logger.Error(": error in SaveHoleInOneMaintenanceDetails DeclarationId:"+holeInOne.DeclarationId + " " +ex.Message);
+                logger.Error(": error in SaveHoleInOneMaintenanceDetails DeclarationId:"+holeInOne?.DeclarationId + " " +ex.Message);
                 return Ok("Please, try again");
             }
 

@@ -55,7 +55,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // The logged method name is lower case, unlike the other log entries, so searches
                 // for "SaveIntroducerDetails" miss it.
-                logger.Error(": error in saveintroducerdetails IntroducerId:"+introducer.IntroducerId + " " +ex.Message);
+                logger.Error(": error in saveintroducerdetails IntroducerId:"+introducer?.IntroducerId + " " +ex.Message);
                 return Ok("Please, try again");
             }    
 

@@ -54,9 +54,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch(Exception ex)
             {
-                // Calling ToString on InvoiceId throws if the bound model is null, so the fixed
-                // reply depends on a non-null body.
-                logger.Error(": error in SaveInvoiceCompanyDetails InvoiceId:"+invoiceCompanyDetails.InvoiceId.ToString() + " " +ex.Message);
+                logger.Error(": error in SaveInvoiceCompanyDetails InvoiceId:"+invoiceCompanyDetails?.InvoiceId.ToString() + " " +ex.Message);
                 return Ok("Please, try again");
             }
 

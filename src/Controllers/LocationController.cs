@@ -75,11 +75,12 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveVenueDetails VenueId:" + venueDetail.VenueId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveVenueDetails VenueId:" + venueDetail?.VenueId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
 
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpPost]
         [Route("savevenuecode")]
         public IHttpActionResult SaveVenueCode(VenueDetail VenueDetail)
@@ -96,7 +97,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveVenueDetails venueCode:" + VenueDetail.VenueCode.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveVenueDetails venueCode:" + VenueDetail?.VenueCode.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -118,7 +119,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteVenueDetail VenueCode:" + venueDetail.VenueCode.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteVenueDetail VenueCode:" + venueDetail?.VenueCode.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -140,7 +141,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteVenueDetail VenueId:" + venueDetail.VenueId.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteVenueDetail VenueId:" + venueDetail?.VenueId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -163,7 +164,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveCountryDetails CountryId:" + country.CountryId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveCountryDetails CountryId:" + country?.CountryId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -185,7 +186,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteCountryDetails CountryId:" + country.CountryId.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteCountryDetails CountryId:" + country?.CountryId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -212,6 +213,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
         }
 
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpPost]
         [Route("saveschemecountrymapping")]
         public IHttpActionResult SaveSchemeCountryMapping(SchemeCountryMapping schemeCountryMapping)
@@ -228,7 +230,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveSchemeCountryMapping policyId:" + schemeCountryMapping.PolicyId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveSchemeCountryMapping policyId:" + schemeCountryMapping?.PolicyId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -400,7 +402,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveRatingMapping PolicyId:" + ratingMapping.PolicyId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveRatingMapping PolicyId:" + ratingMapping?.PolicyId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

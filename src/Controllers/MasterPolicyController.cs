@@ -300,7 +300,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // Unlike the GET actions, this message has no space before ex.Message, so the id
                 // and the message run together in the log.
-                logger.Error(": error in SavePolicyDetails MasterPolicyId:" + policy.MasterPolicyId + ex.Message);
+                logger.Error(": error in SavePolicyDetails MasterPolicyId:" + policy?.MasterPolicyId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -321,7 +321,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in CopyPolicyDetails MasterPolicyId:" + policy.MasterPolicyId + ex.Message);
+                logger.Error(": error in CopyPolicyDetails MasterPolicyId:" + policy?.MasterPolicyId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -342,7 +342,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeletePolicyDetails MasterPolicyId:" + policy.MasterPolicyId + ex.Message);
+                logger.Error(": error in DeletePolicyDetails MasterPolicyId:" + policy?.MasterPolicyId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -365,7 +365,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveDeclarationDetails DeclarationId:" + declaration.DeclarationId + ex.Message);
+                logger.Error(": error in SaveDeclarationDetails DeclarationId:" + declaration?.DeclarationId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -386,7 +386,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteDeclarationDetails DeclarationId:" + declaration.DeclarationId + ex.Message);
+                logger.Error(": error in DeleteDeclarationDetails DeclarationId:" + declaration?.DeclarationId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -451,7 +451,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in CreateUpdatePaymentDetails PaymentId:" + payment.PaymentId + ex.Message);
+                logger.Error(": error in CreateUpdatePaymentDetails PaymentId:" + payment?.PaymentId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -472,7 +472,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeletePayment PaymentId:" + payment.PaymentId + " " + ex.Message);
+                logger.Error(": error in DeletePayment PaymentId:" + payment?.PaymentId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

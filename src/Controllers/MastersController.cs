@@ -104,7 +104,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The id is written to the log so a failed save can be traced to its record.
-                this.logger.Error(": error in SaveActArtistDetails ArtistId:" + actArtist.ArtistId.ToString() + ex.Message);
+                this.logger.Error(": error in SaveActArtistDetails ArtistId:" + actArtist?.ArtistId.ToString() + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -126,7 +126,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteActArtistDetails ArtistId:" + actArtist.ArtistId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteActArtistDetails ArtistId:" + actArtist?.ArtistId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -169,7 +169,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // Both the public route and the downstream path use "businesstype", while the
                 // matching list action uses "business/populateassuredbusinesstype".
-                this.logger.Error(": error in SaveBusinessTypeDetails BusinessTypeId:" + businessType.BusinessTypeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveBusinessTypeDetails BusinessTypeId:" + businessType?.BusinessTypeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -189,7 +189,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteBusinessTypeDetails BusinessTypeId:" + businessType.BusinessTypeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteBusinessTypeDetails BusinessTypeId:" + businessType?.BusinessTypeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -229,7 +229,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveDiseaseTypeDetails DiseaseTypeId:" + diseaseType.DiseaseTypeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveDiseaseTypeDetails DiseaseTypeId:" + diseaseType?.DiseaseTypeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -251,7 +251,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // The log text names DeleteBusinessTypeDetails, but the id written is
                 // DiseaseTypeId. Search the log by that id when tracing a disease type delete.
-                this.logger.Error(": error in DeleteBusinessTypeDetails DiseaseTypeId:" + diseaseType.DiseaseTypeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteBusinessTypeDetails DiseaseTypeId:" + diseaseType?.DiseaseTypeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -299,7 +299,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveMajorEventDetails MajorEventId:" + majorEvent.MajorEventId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveMajorEventDetails MajorEventId:" + majorEvent?.MajorEventId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -319,7 +319,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteMajorEventDetails MajorEventId:" + majorEvent.MajorEventId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteMajorEventDetails MajorEventId:" + majorEvent?.MajorEventId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -360,7 +360,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveClaimReason ClaimReasonId:" + claimReason.ClaimReasonId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveClaimReason ClaimReasonId:" + claimReason?.ClaimReasonId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -380,7 +380,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteClaimReason ClaimReasonId:" + claimReason.ClaimReasonId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteClaimReason ClaimReasonId:" + claimReason?.ClaimReasonId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -426,7 +426,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // Logged as CatastropheCodesId, although the field read is LloydCatastropheId.
-                this.logger.Error(": error in SavelloydsCatastropheCodes CatastropheCodesId:" + lloydCatastrophe.LloydCatastropheId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SavelloydsCatastropheCodes CatastropheCodesId:" + lloydCatastrophe?.LloydCatastropheId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -451,7 +451,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteCatastropheCodes CatastropheCodesId:" + LloydCatastrophe.LloydCatastropheId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteCatastropheCodes CatastropheCodesId:" + LloydCatastrophe?.LloydCatastropheId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -493,7 +493,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The log text uses the lower-case route name rather than the method name.
-                this.logger.Error(": error in saveclaimstatus ClaimStatusId:" + claimStatus.ClaimStatusId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in saveclaimstatus ClaimStatusId:" + claimStatus?.ClaimStatusId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -513,7 +513,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteClaimStatus ClaimStatusId:" + claimStatus.ClaimStatusId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteClaimStatus ClaimStatusId:" + claimStatus?.ClaimStatusId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -559,7 +559,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // OtherMasterSingleField carries its key in Id, so every action using that model
                 // logs Id.
-                this.logger.Error(": error in SaveProductCode Id:" + productCode.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveProductCode Id:" + productCode?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -579,7 +579,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteProductCode Id:" + productCode.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteProductCode Id:" + productCode?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -619,7 +619,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveClaimEntryType Id:" + claimEntryType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveClaimEntryType Id:" + claimEntryType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -639,7 +639,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteClaimEntryType Id:" + claimEntryType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteClaimEntryType Id:" + claimEntryType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -680,7 +680,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveDivisionDetails Id:" + division.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveDivisionDetails Id:" + division?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -700,7 +700,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteDivisionDetails Id:" + division.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteDivisionDetails Id:" + division?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -741,7 +741,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCoverHolder CoverholderID:" + coverHolder.CoverholderID.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveCoverHolder CoverholderID:" + coverHolder?.CoverholderID.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -761,7 +761,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteCoverHolder CoverholderID:" + coverHolder.CoverholderID.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteCoverHolder CoverholderID:" + coverHolder?.CoverholderID.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -805,7 +805,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveUsClassification Id:" + usClassification.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveUsClassification Id:" + usClassification?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -825,7 +825,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteUsClassification Id:" + usClassification.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteUsClassification Id:" + usClassification?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -866,7 +866,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCancellationReason Id:" + cancellationReason.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveCancellationReason Id:" + cancellationReason?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -886,7 +886,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteCancellationReason Id:" + cancellationReason.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteCancellationReason Id:" + cancellationReason?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -927,7 +927,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveClassOfBusiness Id:" + classOfBusiness.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveClassOfBusiness Id:" + classOfBusiness?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -947,7 +947,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteClassOfBusiness Id:" + classOfBusiness.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteClassOfBusiness Id:" + classOfBusiness?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -987,7 +987,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveRiskCategory Id:" + riskCategory.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveRiskCategory Id:" + riskCategory?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1007,7 +1007,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteRiskCategory Id:" + riskCategory.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteRiskCategory Id:" + riskCategory?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1047,7 +1047,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveLeadSource Id:" + leadSource.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveLeadSource Id:" + leadSource?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1067,7 +1067,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteLeadSource Id:" + leadSource.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteLeadSource Id:" + leadSource?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1224,7 +1224,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveRiskCodeDetails Id:" + riskCode.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveRiskCodeDetails Id:" + riskCode?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1244,7 +1244,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveNationalMourningTypeDetails Id:" + nationalMourningType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveNationalMourningTypeDetails Id:" + nationalMourningType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1264,7 +1264,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCyberTypeDetails Id:" + cyberType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveCyberTypeDetails Id:" + cyberType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }        
@@ -1288,7 +1288,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteRiskCodeDetails Id:" + riskCode.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteRiskCodeDetails Id:" + riskCode?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1308,7 +1308,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteNationalMourningType Id:" + nationalMourningType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteNationalMourningType Id:" + nationalMourningType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1328,7 +1328,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteCyberType Id:" + cyberType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteCyberType Id:" + cyberType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1373,7 +1373,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveApplicationSourceDetails Id:" + applicationSource.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveApplicationSourceDetails Id:" + applicationSource?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1393,7 +1393,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteApplicationSourceDetails Id:" + applicationSource.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteApplicationSourceDetails Id:" + applicationSource?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1435,7 +1435,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SavePaymentTypeDetails Id:" + paymentType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SavePaymentTypeDetails Id:" + paymentType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1455,7 +1455,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeletePaymentTypeDetails Id:" + paymentType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeletePaymentTypeDetails Id:" + paymentType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1497,7 +1497,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveNonRenewalReasonDetails Id:" + nonRenewalReason.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveNonRenewalReasonDetails Id:" + nonRenewalReason?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1517,7 +1517,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteNonRenewalReasonDetails Id:" + nonRenewalReason.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteNonRenewalReasonDetails Id:" + nonRenewalReason?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1559,7 +1559,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SavePolicyFeeDetails Id:" + policyFee.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SavePolicyFeeDetails Id:" + policyFee?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1579,7 +1579,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeletePolicyFeeDetails Id:" + policyFee.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeletePolicyFeeDetails Id:" + policyFee?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1619,7 +1619,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveAdditionalPaymentDescription Id:" + paymentDesc.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveAdditionalPaymentDescription Id:" + paymentDesc?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1639,7 +1639,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAdditionalPaymentDescription Id:" + paymentDesc.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteAdditionalPaymentDescription Id:" + paymentDesc?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1681,7 +1681,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveEquipmentType Id:" + equipmentType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveEquipmentType Id:" + equipmentType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1701,7 +1701,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteEquipmentType Id:" + equipmentType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteEquipmentType Id:" + equipmentType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1741,7 +1741,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveWitnessType Id:" + witnessType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveWitnessType Id:" + witnessType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1761,7 +1761,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteWitnessType Id:" + witnessType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteWitnessType Id:" + witnessType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1801,7 +1801,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveWitnessDuty Id:" + witnessDuty.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveWitnessDuty Id:" + witnessDuty?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1821,7 +1821,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteWitnessDuty Id:" + witnessDuty.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteWitnessDuty Id:" + witnessDuty?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1861,7 +1861,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SavePolicyBasis Id:" + policyBasis.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SavePolicyBasis Id:" + policyBasis?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1881,7 +1881,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeletePolicyBasis Id:" + policyBasis.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeletePolicyBasis Id:" + policyBasis?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1921,7 +1921,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveContractType Id:" + contractType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveContractType Id:" + contractType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -1941,7 +1941,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteContractType Id:" + contractType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteContractType Id:" + contractType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2006,7 +2006,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The cover group id is logged because the property model is keyed by it here.
-                this.logger.Error(": error in SavePropertyMaster coverGroupId:" + propertyMaster.CoverGroupId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SavePropertyMaster coverGroupId:" + propertyMaster?.CoverGroupId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2046,7 +2046,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveRiskFactor Id:" + riskFactor.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveRiskFactor Id:" + riskFactor?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2066,7 +2066,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteRiskFactor Id:" + riskFactor.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteRiskFactor Id:" + riskFactor?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2106,7 +2106,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveBenefit Id:" + benefit.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveBenefit Id:" + benefit?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2126,7 +2126,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteBenefit Id:" + benefit.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteBenefit Id:" + benefit?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2166,7 +2166,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveDistributionChannel Id:" + distributionChannel.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveDistributionChannel Id:" + distributionChannel?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2186,7 +2186,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteDistributionChannel Id:" + distributionChannel.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteDistributionChannel Id:" + distributionChannel?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2226,7 +2226,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveTransactionType Id:" + transactionType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveTransactionType Id:" + transactionType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2246,7 +2246,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteTransactionType Id:" + transactionType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteTransactionType Id:" + transactionType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2286,7 +2286,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveExcessDedBasis Id:" + excessDedBasis.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveExcessDedBasis Id:" + excessDedBasis?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2306,7 +2306,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteExcessDedBasis Id:" + excessDedBasis.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteExcessDedBasis Id:" + excessDedBasis?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2347,7 +2347,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveAPRAProductType Id:" + apraProductType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveAPRAProductType Id:" + apraProductType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2367,7 +2367,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAPRAProductType Id:" + apraProductType.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteAPRAProductType Id:" + apraProductType?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2408,7 +2408,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveCoverType Id:" + covertype.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveCoverType Id:" + covertype?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2428,7 +2428,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteCoverType Id:" + covertype.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteCoverType Id:" + covertype?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2468,7 +2468,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in SaveInsuredFCAStatus Id:" + insuredFCAStatus.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveInsuredFCAStatus Id:" + insuredFCAStatus?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2488,7 +2488,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteInsuredFCAStatus Id:" + insuredFCAStatus.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteInsuredFCAStatus Id:" + insuredFCAStatus?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2529,7 +2529,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // Ancillary prizes use their own model, keyed by AncillaryPrizeId.
-                this.logger.Error(": error in SaveAncillaryPrize Id:" + ancillaryPrize.AncillaryPrizeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveAncillaryPrize Id:" + ancillaryPrize?.AncillaryPrizeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2549,7 +2549,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteAncillaryPrize Id:" + ancillaryPrize.AncillaryPrizeId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteAncillaryPrize Id:" + ancillaryPrize?.AncillaryPrizeId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2590,7 +2590,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The log records the acting user id rather than a package key.
-                this.logger.Error(": error in SaveSignPackage CreatedOrUpdatedByUserId:" + signPackage.CreatedOrUpdatedByUserId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveSignPackage CreatedOrUpdatedByUserId:" + signPackage?.CreatedOrUpdatedByUserId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2611,7 +2611,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The log records the acting user id, the same as in the save above.
-                this.logger.Error(": error in DeleteSignPackage CreatedOrUpdatedByUserId:" + signPackage.CreatedOrUpdatedByUserId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteSignPackage CreatedOrUpdatedByUserId:" + signPackage?.CreatedOrUpdatedByUserId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2709,7 +2709,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteDocumentLibraryDetails documentLibraryId:" + documentLibraryData.DocumentLibraryId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteDocumentLibraryDetails documentLibraryId:" + documentLibraryData?.DocumentLibraryId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2796,7 +2796,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The value logged as Id is StaticValueId.
-                this.logger.Error(": error in SaveOccupationCode Id:" + occupationCode.StaticValueId.ToString() + " " + ex.Message);
+                this.logger.Error(": error in SaveOccupationCode Id:" + occupationCode?.StaticValueId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2816,7 +2816,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteOccupationCode Id:" + occupationCode.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteOccupationCode Id:" + occupationCode?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2857,7 +2857,7 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // The log text uses the lower-case route name.
-                this.logger.Error(": error in savebusinesstream Id:" + businesStream.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in savebusinesstream Id:" + businesStream?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -2877,7 +2877,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                this.logger.Error(": error in DeleteBusinesStream Id:" + businesStream.Id.ToString() + " " + ex.Message);
+                this.logger.Error(": error in DeleteBusinesStream Id:" + businesStream?.Id.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -79,9 +79,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // If the body could not be bound, priceRatingMaster is null and this line throws,
-                // replacing the original error with a NullReferenceException.
-                logger.Error(": error in SavePriceHNOPremium GroupId:" + priceRatingMaster.GroupId + " " + ex.Message);
+                logger.Error(": error in SavePriceHNOPremium GroupId:" + priceRatingMaster?.GroupId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

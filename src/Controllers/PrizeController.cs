@@ -50,9 +50,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // A null body makes prize.PrizeId throw here, inside the catch, so the request
-                // fails without this log entry.
-                logger.Error(": error in SavePrizeMaintenanceDetails PrizeId:" + prize.PrizeId + " " + ex.Message);
+                logger.Error(": error in SavePrizeMaintenanceDetails PrizeId:" + prize?.PrizeId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -58,9 +58,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // Reading attendance.AttendanceId throws if the posted body was null, which skips
-                // the log entry.
-                logger.Error(": error in SaveAttendanceDetails AttendanceId:" + attendance.AttendanceId + " " + ex.Message);
+                logger.Error(": error in SaveAttendanceDetails AttendanceId:" + attendance?.AttendanceId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -87,7 +85,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteAttendanceDetails AttendanceId:" + attendance.AttendanceId + " " + ex.Message);
+                logger.Error(": error in DeleteAttendanceDetails AttendanceId:" + attendance?.AttendanceId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -131,14 +129,13 @@ namespace HoleInOneAdminAPI.Controllers
                 // the backend expects; the raw mapping is never forwarded.
                 var searchAttendance = new PublicEmployerLibilityService();
                 PublicEmployerMaster attendanceMaster;
-                // A conversion failure returns "Saving Failed!!!" without logging, so it is not
-                // distinguishable in the logs from a request that never arrived.
                 try
                 {
                     attendanceMaster = searchAttendance.CreatePublicEmployerLibility(schemeAttendanceMapping);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    logger.Error(": error in SaveSchemeAttendanceMapping conversion " + ex.Message);
                     return Ok("Saving Failed!!!");
                 }
                 string request_token = "api/liability/saveschemeattendancemapping";
@@ -149,8 +146,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // schemeAttendanceMapping being null makes this log line throw inside the catch.
-                logger.Error(": error in SaveSchemeAttendanceMapping PolicyId:" + schemeAttendanceMapping.PolicyId + " " + ex.Message);
+                logger.Error(": error in SaveSchemeAttendanceMapping PolicyId:" + schemeAttendanceMapping?.PolicyId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -197,9 +193,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                // sumInsured.LiabilityLevelId is dereferenced here; a null body makes the catch
-                // itself throw.
-                logger.Error(": error in SaveLiabilityLevels LiabilityLevelId:" + sumInsured.LiabilityLevelId + " " + ex.Message);
+                logger.Error(": error in SaveLiabilityLevels LiabilityLevelId:" + sumInsured?.LiabilityLevelId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -224,7 +218,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteLiabilityLevels LiabilityLevelId:" + attendance.LiabilityLevelId + " " + ex.Message);
+                logger.Error(": error in DeleteLiabilityLevels LiabilityLevelId:" + attendance?.LiabilityLevelId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -270,8 +264,9 @@ namespace HoleInOneAdminAPI.Controllers
                     // though the variable names say attendance.
                     attendanceMaster = searchAttendance.CreatePublicEmployerLibilityLevel(schemeLevelMapping);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    logger.Error(": error in SaveSchemeLevelMapping conversion " + ex.Message);
                     return Ok("Saving Failed!!!");
                 }
                 string request_token = "api/liability/saveschemelevelmapping";
@@ -280,7 +275,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveSchemeLevelMapping PolicyId:" + schemeLevelMapping.PolicyId + " " + ex.Message);
+                logger.Error(": error in SaveSchemeLevelMapping PolicyId:" + schemeLevelMapping?.PolicyId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -350,7 +345,7 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 // The log records only LiabilityTypeId; the policy and group for a failed save are
                 // not recorded.
-                logger.Error(": error in SavePremiumData LiabilityTypeId:" + premiumData.LiabilityTypeId + " " + ex.Message);
+                logger.Error(": error in SavePremiumData LiabilityTypeId:" + premiumData?.LiabilityTypeId + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

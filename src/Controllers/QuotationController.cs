@@ -99,8 +99,8 @@ namespace HoleInOneAdminAPI.Controllers
             catch (Exception ex)
             {
                 // No separator is written between QuotationId and the message, so the id runs
-                // straight into the exception text; a null quotation makes this line throw.
-                logger.Error(": error in SaveAssignQuotationDetails QuotationId:" + quotation.QuotationId + ex.Message);
+                // straight into the exception text.
+                logger.Error(": error in SaveAssignQuotationDetails QuotationId:" + quotation?.QuotationId + ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -128,7 +128,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SavePolicyDetails PolicyTypeId:"+policyMaster.PolicyTypeId + ex.Message);
+                logger.Error(": error in SavePolicyDetails PolicyTypeId:"+policyMaster?.PolicyTypeId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -148,7 +148,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeletePolicyDetails PolicyTypeId:" + policyMaster.PolicyTypeId + ex.Message);
+                logger.Error(": error in DeletePolicyDetails PolicyTypeId:" + policyMaster?.PolicyTypeId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -168,7 +168,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveAssignedRatingMatrixToSchemes RatingMatrixId:" + policyMaster.RatingMatrixId + ex.Message);
+                logger.Error(": error in SaveAssignedRatingMatrixToSchemes RatingMatrixId:" + policyMaster?.RatingMatrixId + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -188,7 +188,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteAssignedRatingMatrixtoSchemes RatingMatrixId:" + policyMaster.RatingMatrixId + ex.Message);
+                logger.Error(": error in DeleteAssignedRatingMatrixtoSchemes RatingMatrixId:" + policyMaster?.RatingMatrixId + ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -69,7 +69,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveSupportServiceDetails SupportServicesId:" + supportService.SupportServicesId + ex.Message);
+                logger.Error(": error in SaveSupportServiceDetails SupportServicesId:" + supportService?.SupportServicesId + ex.Message);
                 return Ok("Please, try again");
             }
         }

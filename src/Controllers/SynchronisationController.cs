@@ -10,6 +10,7 @@ namespace HoleInOneAdminAPI.Controllers
     public class SynchronisationController:ApiController
     {
         Log logger = new Log();
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpPost]
         [Route("synchronizedatabase")]
         public IHttpActionResult SynchronizeDatabase()

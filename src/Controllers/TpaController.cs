@@ -67,7 +67,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveTpaDetails TpaId:" + tpa.TpaId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveTpaDetails TpaId:" + tpa?.TpaId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -125,7 +125,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveTpaContactDetails TpaId:" + tpa.TpaId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveTpaContactDetails TpaId:" + tpa?.TpaId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -152,7 +152,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteTpaContactDetails ContactId:" + tpa.ContactId.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteTpaContactDetails ContactId:" + tpa?.ContactId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -211,7 +211,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveTpaAgreementsDetails TpaId:" + tpa.TpaId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveTpaAgreementsDetails TpaId:" + tpa?.TpaId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -238,7 +238,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteTpaAgreementsDetails AgreementId:" + tpa.AgreementId.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteTpaAgreementsDetails AgreementId:" + tpa?.AgreementId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

@@ -144,7 +144,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in PopulateRiskTypes declarationId:" + declarationId.ToString() + " isFromAggregate:isFromAggregate " + ex.Message);
+                logger.Error(": error in PopulateRiskTypes declarationId:" + declarationId.ToString() + " isFromAggregate:" + isFromAggregate.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -187,6 +187,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterDetails"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("saveunderwriterinformation")]
         [HttpPost]
         public IHttpActionResult SaveUnderwriterInformation(UserAccess underwriterDetails)
@@ -201,7 +202,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveUnderwriterInformation UnderWriterId:" + underwriterDetails.UnderWriterId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveUnderwriterInformation UnderWriterId:" + underwriterDetails?.UnderWriterId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -216,6 +217,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterAllocation"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("saveunderwriterallocationdetails")]
         [HttpPost]
         public IHttpActionResult SaveUnderwriterAllocationDetails(UnderwriterAllocation underwriterAllocation)
@@ -230,7 +232,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveUnderwriterAllocationDetails UnderwriterAllocationId:" + underwriterAllocation.UnderwriterAllocationId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveUnderwriterAllocationDetails UnderwriterAllocationId:" + underwriterAllocation?.UnderwriterAllocationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -243,6 +245,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterAllocation"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("clearallunderwriterreferences")]
         [HttpPost]
         public IHttpActionResult ClearAllUnderwriterReferences(UnderwriterAllocation underwriterAllocation)
@@ -257,7 +260,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in ClearAllUnderwriterReferences UnderwriterAllocationId:" + underwriterAllocation.UnderwriterAllocationId.ToString() + " " + ex.Message);
+                logger.Error(": error in ClearAllUnderwriterReferences UnderwriterAllocationId:" + underwriterAllocation?.UnderwriterAllocationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -269,6 +272,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="aggregateUnderwriterReferenceDetails"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("clearallaggregateunderwriterreference")]
         [HttpPost]
         public IHttpActionResult ClearAllUnderwriterReferences(AggregateUnderwriterReferenceDetails aggregateUnderwriterReferenceDetails)
@@ -283,7 +287,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in ClearAllUnderwriterReferences UnderwriterAllocationId:" + aggregateUnderwriterReferenceDetails.DeclarationId.ToString() + " " + ex.Message);
+                logger.Error(": error in ClearAllUnderwriterReferences UnderwriterAllocationId:" + aggregateUnderwriterReferenceDetails?.DeclarationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -294,6 +298,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="aggregateUnderwriterReferenceDetails"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("saveaggregateunderwriterreferencedetails")]
         [HttpPost]
         public IHttpActionResult SaveAggregateUnderwriterReferenceDetails(AggregateUnderwriterReferenceDetails aggregateUnderwriterReferenceDetails)
@@ -308,7 +313,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveAggregateUnderwriterReferenceDetails AggregateUnderwriterAllocationId:" + aggregateUnderwriterReferenceDetails.AggregateUnderwriterAllocationId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveAggregateUnderwriterReferenceDetails AggregateUnderwriterAllocationId:" + aggregateUnderwriterReferenceDetails?.AggregateUnderwriterAllocationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -321,6 +326,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="claimUnderwriterReferenceDetail"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("saveclaimunderwriterreferencedetails")]
         [HttpPost]
         public IHttpActionResult SaveClaimUnderwriterReferenceDetails(ClaimUnderwriterReferenceDetail claimUnderwriterReferenceDetail)
@@ -335,7 +341,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveClaimUnderwriterReferenceDetails UnderwriterReferenceId:" + claimUnderwriterReferenceDetail.UnderwriterReferenceId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveClaimUnderwriterReferenceDetails UnderwriterReferenceId:" + claimUnderwriterReferenceDetail?.UnderwriterReferenceId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -350,6 +356,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterDetails"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("deleteunderwriterinformation")]
         [HttpPost]
         public IHttpActionResult DeleteUnderWriterInformation(UserAccess underwriterDetails)
@@ -364,7 +371,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in DeleteUnderWriterInformation UnderWriterId:" + underwriterDetails.UnderWriterId.ToString() + " " + ex.Message);
+                logger.Error(": error in DeleteUnderWriterInformation UnderWriterId:" + underwriterDetails?.UnderWriterId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
 
@@ -378,6 +385,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// Populate asggregate  underwriter reference
         /// </summary>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("populateunderwriterreference"), HttpGet]
         public IHttpActionResult PopulateUnderwriterReference(int underWriterId)
         {
@@ -405,6 +413,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterReference"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("createupdateunderwriterreference")]
         [HttpPost]
         public IHttpActionResult CreateUpdateUnderwriterReference(Underwriter underwriterReference)
@@ -419,7 +428,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in CreateUpdateUnderwriterReference UnderwriterReferenceId:" + underwriterReference.UnderwriterReferenceId.ToString() + " " + ex.Message);
+                logger.Error(": error in CreateUpdateUnderwriterReference UnderwriterReferenceId:" + underwriterReference?.UnderwriterReferenceId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -457,6 +466,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="underwriterReferenceId"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("populateunderwriterpercentage")]
         [HttpGet]
         public IHttpActionResult PopulateUnderwriterPercentage(int underwriterReferenceId)
@@ -541,6 +551,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="claimUnderwriterReferenceDetail"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("clearallclaimentryunderwriterreferences")]
         [HttpPost]
         public IHttpActionResult ClearAllClaimEntryUnderwriterReferences(ClaimUnderwriterReferenceDetail claimUnderwriterReferenceDetail)
@@ -555,7 +566,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in ClearAllClaimEntryUnderwriterReferences ClaimEntryUnderwriterAllocationId:" + claimUnderwriterReferenceDetail.ClaimEntryUnderwriterAllocationId.ToString() + " " + ex.Message);
+                logger.Error(": error in ClearAllClaimEntryUnderwriterReferences ClaimEntryUnderwriterAllocationId:" + claimUnderwriterReferenceDetail?.ClaimEntryUnderwriterAllocationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }
@@ -570,6 +581,7 @@ namespace HoleInOneAdminAPI.Controllers
         /// </summary>
         /// <param name="claimUnderwriterReferenceDetail"></param>
         /// <returns></returns>
+        [Authorize(Roles = "Administrator,Internal User")]
         [Route("saveclaimentryunderwriterallocationdetails")]
         [HttpPost]
         public IHttpActionResult SaveClaimEntryUnderwriterAllocationDetails(ClaimUnderwriterReferenceDetail claimUnderwriterReferenceDetail)
@@ -584,7 +596,7 @@ namespace HoleInOneAdminAPI.Controllers
             }
             catch (Exception ex)
             {
-                logger.Error(": error in SaveClaimEntryUnderwriterAllocationDetails ClaimEntryUnderwriterAllocationId:" + claimUnderwriterReferenceDetail.ClaimEntryUnderwriterAllocationId.ToString() + " " + ex.Message);
+                logger.Error(": error in SaveClaimEntryUnderwriterAllocationDetails ClaimEntryUnderwriterAllocationId:" + claimUnderwriterReferenceDetail?.ClaimEntryUnderwriterAllocationId.ToString() + " " + ex.Message);
                 return Ok("Please, try again");
             }
         }

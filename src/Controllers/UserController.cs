@@ -113,6 +113,7 @@ namespace HoleinOneAdminAPI.Controllers
         /// <summary>
         /// Populates the web user details by id
         /// </summary>
+        [Authorize(Roles = "Administrator,Internal User")]
         [HttpGet]
         [Route("populatewebuserdetailbyid")]
         public IHttpActionResult PopulateWebUserDetailById(int companyId)
@@ -288,7 +289,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in SaveDetails CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in SaveDetails CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -311,7 +312,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in SaveDirectCustomerDetails CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in SaveDirectCustomerDetails CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -334,7 +335,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in DeleteDetails CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in DeleteDetails CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -357,7 +358,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in SaveContactDetails CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in SaveContactDetails CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -379,7 +380,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in DeleteContactDetails CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in DeleteContactDetails CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -456,7 +457,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in BlackListDirectCustomer CompanyId:" + user.CompanyId + " " + e.Message);
+                logger.Error(": error in BlackListDirectCustomer CompanyId:" + user?.CompanyId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -601,7 +602,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in SaveInternalUsers UserId:" + internalUser.UserId + " " + e.Message);
+                logger.Error(": error in SaveInternalUsers UserId:" + internalUser?.UserId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -625,7 +626,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in DeleteInternalUsers UserId:" + internalUser.UserId + " " + e.Message);
+                logger.Error(": error in DeleteInternalUsers UserId:" + internalUser?.UserId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -650,7 +651,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in SaveChangePassword UserName:" + changePassword.UserName + " " + e.Message);
+                logger.Error(": error in SaveChangePassword UserName:" + changePassword?.UserName + " " + e.Message);
                 return Ok("Please, try again");
             }
         }
@@ -727,7 +728,7 @@ namespace HoleinOneAdminAPI.Controllers
             }
             catch (Exception e)
             {
-                logger.Error(": error in UpdateAccessAdministration RoleId:" + accessAdministrationList.RoleId + " " + e.Message);
+                logger.Error(": error in UpdateAccessAdministration RoleId:" + accessAdministrationList?.RoleId + " " + e.Message);
                 return Ok("Please, try again");
             }
         }

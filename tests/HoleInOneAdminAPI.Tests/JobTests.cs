@@ -76,6 +76,12 @@ public class JobTests
     }
 
     [Fact]
+    public async Task A_save_without_a_record_is_answered_try_again()
+    {
+        Assert.Equal("Please, try again", (string)await Gateway.Post("api/masters/majorevents/savemajoreventdetails", null));
+    }
+
+    [Fact]
     public async Task The_scheme_underwriter_reference_asks_for_the_signed_in_user()
     {
         var echo = (await Gateway.Get("api/schememaster/populateunderwriterreference")).Relayed("GET", "api/schememaster/populateunderwriterreference");
@@ -107,9 +113,9 @@ public class JobTests
     }
 
     [Fact]
-    public async Task The_database_synchronisation_is_relayed_anonymously()
+    public async Task The_database_synchronisation_is_relayed()
     {
-        var echo = (await Gateway.Post("api/sync/synchronizedatabase", null, null)).Relayed("POST", "api/sync/synchronizedatabase");
+        var echo = (await Gateway.Post("api/sync/synchronizedatabase", null)).Relayed("POST", "api/sync/synchronizedatabase");
         Assert.Null(echo["Body"]);
     }
 }

@@ -4,9 +4,9 @@ namespace HoleInOneAdminAPI.Tests;
 public class RelayTests
 {
     [Fact]
-    public async Task An_anonymous_get_reaches_the_data_service_with_its_query()
+    public async Task A_get_reaches_the_data_service_with_its_query()
     {
-        var echo = (await Gateway.Get("api/user/populatewebuserdetailbyid?companyId=5", null))
+        var echo = (await Gateway.Get("api/user/populatewebuserdetailbyid?companyId=5"))
             .Relayed("GET", "api/user/populatewebuserdetailbyid");
         Assert.Equal("5", (string)echo["Query"]["companyId"]);
     }

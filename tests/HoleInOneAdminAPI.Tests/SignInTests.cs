@@ -38,6 +38,21 @@ public class SignInTests
         Assert.Equal(HttpStatusCode.Unauthorized, (await Gateway.Client.SendAsync(request)).StatusCode);
     }
 
+    [Theory]
+    [InlineData("POST", "api/location/savevenuecode")]
+    [InlineData("POST", "api/location/saveschemecountrymapping")]
+    [InlineData("POST", "api/sync/synchronizedatabase")]
+    [InlineData("POST", "api/underwriter/saveunderwriterinformation")]
+    [InlineData("POST", "api/underwriter/clearallunderwriterreferences")]
+    [InlineData("POST", "api/underwriter/deleteunderwriterinformation")]
+    [InlineData("POST", "api/underwriter/createupdateunderwriterreference")]
+    [InlineData("GET", "api/user/populatewebuserdetailbyid?companyId=5")]
+    public async Task A_data_action_refuses_an_anonymous_caller(string method, string url)
+    {
+        HttpResponseMessage response = await Gateway.Send(new HttpMethod(method), url, null, null);
+        Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
+    }
+
     [Fact]
     public async Task An_administrator_only_action_refuses_an_internal_user()
     {
