@@ -28,12 +28,12 @@ namespace HoleInOneAdminAPI.Controllers
             // than the status code.
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/priceratingmaster/populatepricehnodetails";
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/priceratingmaster/populatepricehnodetails";
                 // Blocking on Result wraps a failure of the call in an AggregateException, so
                 // ex.Message in the log is the wrapper's message, not the inner one.
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?groupId=" + groupId).Result;
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?groupId=" + groupId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -50,10 +50,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
-                HttpClientHelper httpCallDetails = new HttpClientHelper();
-                string request_token = "api/priceratingmaster/populategroupdetails";
-                var result = httpCallDetails.GetRequest(getConfig, request_token + "?ratingMatrixId=" + ratingMatrixId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/priceratingmaster/populategroupdetails";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?ratingMatrixId=" + ratingMatrixId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -71,10 +71,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/priceratingmaster/savepricehnopremium";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, priceRatingMaster).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLPriceRatingMaster"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/priceratingmaster/savepricehnopremium";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, priceRatingMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)

@@ -21,10 +21,10 @@ namespace HoleInOneAdminAPI.Controllers
             // Errors come back as HTTP 200 with "Please, try again" rather than an error status.
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLPrize"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/prize/populateprizedetails";
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?declarationId=" + declarationId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLPrize"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/prize/populateprizedetails";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -41,10 +41,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLPrize"];
-                HttpClientHelper httpCallDetails = new HttpClientHelper();
-                string request_token = "api/prize/saveprizemaintenancedetails";
-                var result = httpCallDetails.PostRequest(getConfig, request_token, prize).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLPrize"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/prize/saveprizemaintenancedetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, prize).Result;
                 return Ok(result);
 
             }

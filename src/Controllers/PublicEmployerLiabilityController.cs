@@ -30,10 +30,10 @@ namespace HoleInOneAdminAPI.Controllers
             // from the client whether the backend or this service failed.
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/getattendance";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/getattendance";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -50,10 +50,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/saveattendancedetails";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, attendance).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/saveattendancedetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, attendance).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -74,13 +74,13 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 // The null start value is always overwritten before it is returned.
                 object result = null;
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/deleteattendancedetails";
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/deleteattendancedetails";
 
-                result = httpCallDetail.PostRequest(getConfig, request_token, attendance).Result;
+                result = httpClientHelper.PostRequest(baseURL, apiURL, attendance).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -101,10 +101,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/populateschemeattendancemapping";
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?policyMasterId=" + policyMasterId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/populateschemeattendancemapping";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -123,8 +123,8 @@ namespace HoleInOneAdminAPI.Controllers
             // mapping conversion.
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 // The service turns the posted mapping into the PublicEmployerMaster shape that
                 // the backend expects; the raw mapping is never forwarded.
                 var searchAttendance = new PublicEmployerLibilityService();
@@ -138,10 +138,10 @@ namespace HoleInOneAdminAPI.Controllers
                     logger.Error(": error in SaveSchemeAttendanceMapping conversion " + ex.Message);
                     return Ok("Saving Failed!!!");
                 }
-                string request_token = "api/liability/saveschemeattendancemapping";
+                string apiURL = "api/liability/saveschemeattendancemapping";
                 // Only the converted attendanceMaster is posted, so fields that the conversion
                 // drops never reach the backend.
-                var result = httpCallDetail.PostRequest(getConfig, request_token, attendanceMaster).Result;
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, attendanceMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -164,10 +164,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/getliabilitylevels";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/getliabilitylevels";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -185,10 +185,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/saveliabilitylevels";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, sumInsured).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/saveliabilitylevels";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, sumInsured).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -209,11 +209,11 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 object result = null;
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/deleteliabilitylevels";
-                result = httpCallDetail.PostRequest(getConfig, request_token, attendance).Result;
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/deleteliabilitylevels";
+                result = httpClientHelper.PostRequest(baseURL, apiURL, attendance).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -230,10 +230,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/populateschemeliabilitylevelmapping";
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?policyMasterId=" + policyMasterId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/populateschemeliabilitylevelmapping";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -254,8 +254,8 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var searchAttendance = new PublicEmployerLibilityService();
                 PublicEmployerMaster attendanceMaster;
                 try
@@ -269,8 +269,8 @@ namespace HoleInOneAdminAPI.Controllers
                     logger.Error(": error in SaveSchemeLevelMapping conversion " + ex.Message);
                     return Ok("Saving Failed!!!");
                 }
-                string request_token = "api/liability/saveschemelevelmapping";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, attendanceMaster).Result;
+                string apiURL = "api/liability/saveschemelevelmapping";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, attendanceMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -293,12 +293,12 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/populatepremiumdata";
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/populatepremiumdata";
                 // For example, policyId 5, coverGroupId 2 and liabilityTypeId 1 forward
                 // "api/liability/populatepremiumdata?policyId=5&coverGroupId=2&liabilityTypeId=1".
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?policyId=" + policyId + "&coverGroupId=" + coverGroupId + "&liabilityTypeId=" + liabilityTypeId).Result;
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?policyId=" + policyId + "&coverGroupId=" + coverGroupId + "&liabilityTypeId=" + liabilityTypeId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -315,10 +315,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/getliabilitylevelsforsavingpremium";
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?policyId=" + policyId + "&coverGroupId=" + coverGroupId + "&liabilityTypeId=" + liabilityTypeId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/getliabilitylevelsforsavingpremium";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?policyId=" + policyId + "&coverGroupId=" + coverGroupId + "&liabilityTypeId=" + liabilityTypeId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -335,10 +335,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/savepremiumdata";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, premiumData).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/savepremiumdata";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, premiumData).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -358,10 +358,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/liability/populateschemenames";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/populateschemenames";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -378,12 +378,12 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 // The forwarded path "populateassignedratingmatrixschemes" differs from this
                 // action's own route, which has "to"; the backend is called on the shorter name.
-                string request_token = "api/liability/populateassignedratingmatrixschemes";
-                var result = httpCallDetail.GetRequest(getConfig, request_token + "?policyMasterId=" + policyMasterId).Result;
+                string apiURL = "api/liability/populateassignedratingmatrixschemes";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -404,10 +404,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLLiability"];
-                HttpClientHelper httpCallDetails = new HttpClientHelper();
-                string request_token = "api/liability/populategroupdetails";
-                var result = httpCallDetails.GetRequest(getConfig, request_token + "?ratingMatrixId=" + ratingMatrixId).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLLiability"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/liability/populategroupdetails";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?ratingMatrixId=" + ratingMatrixId).Result;
                 return Ok(result);
             }
             catch (Exception ex)

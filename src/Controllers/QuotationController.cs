@@ -27,10 +27,10 @@ namespace HoleInOneAdminAPI.Controllers
             // return 200; only the body string differs.
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/quotation/populatereferredquotes";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/quotation/populatereferredquotes";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -47,10 +47,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/quotation/populatelivequotes";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/quotation/populatelivequotes";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -67,10 +67,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/quotation/populateunderwriters";
-                var result = httpCallDetail.GetRequest(getConfig, request_token).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/quotation/populateunderwriters";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -90,10 +90,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                string getConfig = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
-                HttpClientHelper httpCallDetail = new HttpClientHelper();
-                string request_token = "api/quotation/saveassignquotationdetails";
-                var result = httpCallDetail.PostRequest(getConfig, request_token, quotation).Result;
+                string baseURL = ConfigurationManager.AppSettings["APIBaseURLQuotations"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                string apiURL = "api/quotation/saveassignquotationdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, quotation).Result;
                 return Ok(result);
             }
             catch (Exception ex)
