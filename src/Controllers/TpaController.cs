@@ -29,10 +29,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/populatetpadetails";
-                var result = httpClient.GetRequest(url, methodName).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/populatetpadetails";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -59,10 +59,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/savetpadetails";
-                var result = httpClient.PostRequest(url, methodName, tpa).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/savetpadetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, tpa).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -89,10 +89,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/populatetpacontacts";
-                var result = httpClient.GetRequest(url, methodName + "?tpaId=" + tpaId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/populatetpacontacts";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?tpaId=" + tpaId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -117,10 +117,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/savetpacontactdetails";
-                var result = httpClient.PostRequest(url, methodName, tpa).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/savetpacontactdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, tpa).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -144,10 +144,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/deletetpacontactdetails";
-                var result = httpClient.PostRequest(url, methodName, tpa).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/deletetpacontactdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, tpa).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -175,10 +175,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/populatetpaagreements";
-                var result = httpClient.GetRequest(url, methodName + "?tpaId=" + tpaId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/populatetpaagreements";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?tpaId=" + tpaId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -203,10 +203,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/savetpaagreementsdetails";
-                var result = httpClient.PostRequest(url, methodName, tpa).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/savetpaagreementsdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, tpa).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -230,10 +230,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUser"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/tpa/deletetpaagreementsdetails";
-                var result = httpClient.PostRequest(url, methodName, tpa).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUser"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/tpa/deletetpaagreementsdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, tpa).Result;
                 return Ok(result);
             }
             catch (Exception ex)

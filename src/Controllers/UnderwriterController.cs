@@ -29,10 +29,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/populateunderwriterinformation";
-                var result = httpClient.GetRequest(url, methodName).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/populateunderwriterinformation";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -55,10 +55,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/aggregate/populateaggregateunderwriterreferences";
-                var result = httpClient.GetRequest(url, methodName + "?aggregationId=" + aggregationId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/aggregate/populateaggregateunderwriterreferences";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?aggregationId=" + aggregationId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -81,10 +81,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claim/populateclaimunderwriterreferences";
-                var result = httpClient.GetRequest(url, methodName + "?claimId=" + claimId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claim/populateclaimunderwriterreferences";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?claimId=" + claimId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -106,10 +106,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/aggregate/populateunderwriterreferences";
-                var result = httpClient.GetRequest(url, methodName).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/aggregate/populateunderwriterreferences";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -136,10 +136,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/aggregate/populaterisktypes";
-                var result = httpClient.GetRequest(url, methodName + "?declarationId=" + declarationId.ToString()+ "&isFromAggregate="+isFromAggregate.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/aggregate/populaterisktypes";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?declarationId=" + declarationId.ToString()+ "&isFromAggregate="+isFromAggregate.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -164,10 +164,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/populateunderwriterallocation";
-                var result = httpClient.GetRequest(url, methodName + "?entryId=" + entryId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/populateunderwriterallocation";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?entryId=" + entryId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -194,10 +194,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/saveunderwriterinformation";
-                var result = httpClient.PostRequest(url, methodName, underwriterDetails).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/saveunderwriterinformation";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, underwriterDetails).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -224,10 +224,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/saveunderwriterallocationdetails";
-                var result = httpClient.PostRequest(url, methodName, underwriterAllocation).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/saveunderwriterallocationdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, underwriterAllocation).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -252,10 +252,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/clearallunderwriterreferences";
-                var result = httpClient.PostRequest(url, methodName, underwriterAllocation).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/clearallunderwriterreferences";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, underwriterAllocation).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -279,10 +279,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/clearallaggregateunderwriterreference";
-                var result = httpClient.PostRequest(url, methodName, aggregateUnderwriterReferenceDetails).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/clearallaggregateunderwriterreference";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, aggregateUnderwriterReferenceDetails).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -305,10 +305,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/aggregate/saveaggregateunderwriterreferencedetails";
-                var result = httpClient.PostRequest(url, methodName, aggregateUnderwriterReferenceDetails).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/aggregate/saveaggregateunderwriterreferencedetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, aggregateUnderwriterReferenceDetails).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -333,10 +333,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claim/saveclaimunderwriterreferencedetails";
-                var result = httpClient.PostRequest(url, methodName, claimUnderwriterReferenceDetail).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claim/saveclaimunderwriterreferencedetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, claimUnderwriterReferenceDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -363,10 +363,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/deleteunderwriterinformation";
-                var result = httpClient.GetRequest(url, methodName + "?underWriterId=" + underwriterDetails.UnderWriterId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/deleteunderwriterinformation";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?underWriterId=" + underwriterDetails.UnderWriterId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -391,10 +391,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/populateunderwriterreference";
-                var result = httpClient.GetRequest(url, methodName + "?underWriterId=" + underWriterId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/populateunderwriterreference";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?underWriterId=" + underWriterId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -420,10 +420,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/createupdateunderwriterreference";
-                var result = httpClient.PostRequest(url, methodName, underwriterReference).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/createupdateunderwriterreference";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, underwriterReference).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -446,10 +446,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/deleteunderwriterrefrence";
-                var result = httpClient.GetRequest(url, methodName + "?underwriterReferenceId=" + underwriterReferenceId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/deleteunderwriterrefrence";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?underwriterReferenceId=" + underwriterReferenceId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -473,10 +473,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/populateunderwriterpercentage";
-                var result = httpClient.GetRequest(url, methodName + "?underwriterReferenceId=" + underwriterReferenceId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/populateunderwriterpercentage";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?underwriterReferenceId=" + underwriterReferenceId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -503,10 +503,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claimentry/populateclaimentryrisktypes";
-                var result = httpClient.GetRequest(url, methodName).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claimentry/populateclaimentryrisktypes";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -530,10 +530,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claimentry/populateclaimentryunderwriterreferences";
-                var result = httpClient.GetRequest(url, methodName + "?claimEntryId=" + claimEntryId.ToString()).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claimentry/populateclaimentryunderwriterreferences";
+                var result = httpClientHelper.GetRequest(baseURL, apiURL + "?claimEntryId=" + claimEntryId.ToString()).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -558,10 +558,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claimentry/clearallclaimentryunderwriterreferences";
-                var result = httpClient.PostRequest(url, methodName, claimUnderwriterReferenceDetail).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claimentry/clearallclaimentryunderwriterreferences";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, claimUnderwriterReferenceDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -588,10 +588,10 @@ namespace HoleInOneAdminAPI.Controllers
         {
             try
             {
-                var url = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
-                HttpClientHelper httpClient = new HttpClientHelper();
-                var methodName = "api/underwriter/claimentry/saveclaimentryunderwriterallocationdetails";
-                var result = httpClient.PostRequest(url, methodName, claimUnderwriterReferenceDetail).Result;
+                var baseURL = ConfigurationManager.AppSettings["APIBaseURLUnderwriter"];
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
+                var apiURL = "api/underwriter/claimentry/saveclaimentryunderwriterallocationdetails";
+                var result = httpClientHelper.PostRequest(baseURL, apiURL, claimUnderwriterReferenceDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
