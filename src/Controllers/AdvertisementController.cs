@@ -20,9 +20,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAdvertisement"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/advertisement/populateadvertisementdetails";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?policyId=" + policyId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?policyId=" + policyId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -40,10 +40,10 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAdvertisement"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/advertisement/saveadvertisementdetails";
                 advertisementLink.CreatedOrUpdatedByUserId = Convert.ToInt32(((ClaimsIdentity)User.Identity).FindFirst("userId").Value);
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, advertisementLink).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, advertisementLink).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -61,9 +61,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAdvertisement"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/advertisement/deleteadvertisementdetails";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, advertisementLink).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, advertisementLink).Result;
                 return Ok(result);
             }
             catch (Exception ex)

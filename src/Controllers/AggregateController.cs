@@ -19,9 +19,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/populateaggregatelimit";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -39,10 +39,10 @@ namespace HoleInOneAdminAPI.Controllers
             object result = null;
             try
             {
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 string actionUrl = "api/aggregate/populateaggregatedetails";
-                result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
+                result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -60,10 +60,10 @@ namespace HoleInOneAdminAPI.Controllers
             object result = null;
             try
             {
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 string actionUrl = "api/aggregate/copyaggregatedetails";
-                result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?aggregateId=" + aggregateId + "&declarationId=" + declarationId).Result;
+                result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?aggregateId=" + aggregateId + "&declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -81,10 +81,10 @@ namespace HoleInOneAdminAPI.Controllers
             object result = null;
             try
             {
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 string actionUrl = "api/aggregate/copyentryunderwriter";
-                result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
+                result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -102,9 +102,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/refreshaggregatelimit";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -122,9 +122,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/getdefaultaggregatelimit";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -143,9 +143,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/saveaggregatelimit";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregateLimitDetail).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregateLimitDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -164,9 +164,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/saveaggregationdetails";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -185,9 +185,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/deleteaggregatelimitdetails";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregateLimitDetail).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregateLimitDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -206,9 +206,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/deleteaggregation";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -227,9 +227,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/deleteallaggregation";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregationDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -248,9 +248,9 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLAggregate"];
                 object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/aggregate/uploadcsv";
-                result = HttpClient.PostRequest(apiBaseUri, actionUrl, aggregationDetailsCSVModel).Result;
+                result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, aggregationDetailsCSVModel).Result;
                 return Ok(result);
             }
             catch (Exception ex)

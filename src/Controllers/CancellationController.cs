@@ -18,9 +18,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populateschemenames";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -38,9 +38,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populateassignedratingmatrixschemes";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?policyMasterId=" + policyMasterId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -58,9 +58,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populategroupdetails";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?ratingMatrixId=" + ratingMatrixId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?ratingMatrixId=" + ratingMatrixId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -78,9 +78,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populatecancellationdetails";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?coverGroupId=" + coverGroupId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?coverGroupId=" + coverGroupId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -98,9 +98,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/savecancellation";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, cancellationData).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, cancellationData).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -118,9 +118,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populatenonappearancedetails";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?coverGroupId=" + coverGroupId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?coverGroupId=" + coverGroupId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -138,9 +138,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/populatenonappearancequestion";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?quotationId=" + quotationId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?quotationId=" + quotationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -158,9 +158,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLCancellation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/policy/savecancellationratings";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, nonAppearanceData).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, nonAppearanceData).Result;
                 return Ok(result);
             }
             catch (Exception ex)

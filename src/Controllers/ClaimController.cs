@@ -18,9 +18,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claim/populateclaims";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -38,9 +38,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claim/populateallclaimsrecords";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -58,9 +58,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claim/saveclaimmaintenancedetails";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, claimDetail).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, claimDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)

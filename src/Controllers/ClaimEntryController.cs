@@ -18,9 +18,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claimentry/populateclaimsentrydetails";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?claimId=" + claimId).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?claimId=" + claimId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -38,9 +38,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claimentry/saveclaimentrydetails";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, claimEntryDetail).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, claimEntryDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -58,9 +58,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claimentry/deleteclaimentrydetails";
-                var result = HttpClient.PostRequest(apiBaseUri, actionUrl, claimEntryDetail).Result;
+                var result = httpClientHelper.PostRequest(apiBaseUri, actionUrl, claimEntryDetail).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -78,9 +78,9 @@ namespace HoleInOneAdminAPI.Controllers
             try
             {
                 string apiBaseUri = ConfigurationManager.AppSettings["APIBaseURLClaim"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 string actionUrl = "api/claimentry/copyentrydetailsuw";
-                var result = HttpClient.GetRequest(apiBaseUri, actionUrl + "?claimEntryId=" + claimEntryId + "&claimEntryNumber=" + claimEntryNumber).Result;
+                var result = httpClientHelper.GetRequest(apiBaseUri, actionUrl + "?claimEntryId=" + claimEntryId + "&claimEntryNumber=" + claimEntryNumber).Result;
                 return Ok(result);
             }
             catch (Exception ex)

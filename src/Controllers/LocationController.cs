@@ -21,10 +21,10 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 String url = "api/location/populateallcountries";
 
-                var result = HttpClient.GetRequest(baseUrl, url).Result;
+                var result = httpClientHelper.GetRequest(baseUrl, url).Result;
                 return Ok(result);
 
             }
@@ -44,9 +44,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/venue/populatevenuedetails";
-                result = HttpClient.GetRequest(baseUrl, url).Result;
+                result = httpClientHelper.GetRequest(baseUrl, url).Result;
                 return Ok(result);
 
             }
@@ -67,9 +67,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/savevenuedetails";
-                result = HttpClient.PostRequest(baseUrl, url, venueDetail).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, venueDetail).Result;
                 return Ok(result);
 
             }
@@ -89,9 +89,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/savevenuecode";
-                result = HttpClient.PostRequest(baseUrl, url, VenueDetail).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, VenueDetail).Result;
                 return Ok(result);
 
             }
@@ -111,9 +111,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/deletevenuedetailbycode";
-                result = HttpClient.PostRequest(baseUrl, url, venueDetail).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, venueDetail).Result;
                 return Ok(result);
 
             }
@@ -133,9 +133,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/deletevenuedetail";
-                result = HttpClient.PostRequest(baseUrl, url, venueDetail).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, venueDetail).Result;
                 return Ok(result);
 
             }
@@ -156,9 +156,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/savecountrydetails";
-                result = HttpClient.PostRequest(baseUrl, url, country).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, country).Result;
                 return Ok(result);
 
             }
@@ -178,9 +178,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/deletecountrydetails";
-                result = HttpClient.PostRequest(baseUrl, url, country).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, country).Result;
                 return Ok(result);
 
             }
@@ -199,10 +199,10 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateschemecountrymapping";
 
-                var result = HttpClient.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
+                var result = httpClientHelper.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
                 return Ok(result);
 
             }
@@ -222,9 +222,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/saveschemecountrymapping";
-                result = HttpClient.PostRequest(baseUrl, url, schemeCountryMapping).Result;
+                result = httpClientHelper.PostRequest(baseUrl, url, schemeCountryMapping).Result;
                 return Ok(result);
 
             }
@@ -244,9 +244,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateinsuredcountrydetails";
-                result = HttpClient.GetRequest(baseUrl, url).Result;
+                result = httpClientHelper.GetRequest(baseUrl, url).Result;
                 return Ok(result);
 
             }
@@ -266,9 +266,9 @@ namespace HoleinOneAdminAPI.Controllers
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
                 Object result = null;
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateeventlocationcountrydetails";
-                result = HttpClient.GetRequest(baseUrl, url).Result;
+                result = httpClientHelper.GetRequest(baseUrl, url).Result;
                 return Ok(result);
 
             }
@@ -287,10 +287,10 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateratingmapping";
 
-                var result = HttpClient.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
+                var result = httpClientHelper.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
                 return Ok(result);
 
             }
@@ -309,9 +309,9 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateratingmappingdropdown";
-                var result = HttpClient.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
+                var result = httpClientHelper.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
                 return Ok(result);
 
             }
@@ -330,9 +330,9 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/populateeventlocationcountry";
-                var result = HttpClient.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
+                var result = httpClientHelper.GetRequest(baseUrl, url + "?policyId=" + policyId.ToString()).Result;
                 return Ok(result);
 
             }
@@ -351,9 +351,9 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/saveinsuredcountry";
-                var result = HttpClient.PostRequest(baseUrl, url, insuredCountry).Result;
+                var result = httpClientHelper.PostRequest(baseUrl, url, insuredCountry).Result;
                 return Ok(result);
 
             }
@@ -372,9 +372,9 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/saveeventlocationcountry";
-                var result = HttpClient.PostRequest(baseUrl, url, eventLocationCountry).Result;
+                var result = httpClientHelper.PostRequest(baseUrl, url, eventLocationCountry).Result;
                 return Ok(result);
 
             }
@@ -394,9 +394,9 @@ namespace HoleinOneAdminAPI.Controllers
             try
             {
                 string baseUrl = ConfigurationManager.AppSettings["APIBaseURLLocation"];
-                HttpClientHelper HttpClient = new HttpClientHelper();
+                HttpClientHelper httpClientHelper = new HttpClientHelper();
                 var url = "api/location/saveratingmapping";
-                var result = HttpClient.PostRequest(baseUrl, url, ratingMapping).Result;
+                var result = httpClientHelper.PostRequest(baseUrl, url, ratingMapping).Result;
                 return Ok(result);
 
             }
