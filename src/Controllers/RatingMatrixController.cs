@@ -20,8 +20,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/getratingmatrix";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/liability/rating/getratingmatrix";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -40,8 +40,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/populatecovergroupdetails";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url+ "?coverFlag=" + coverFlag + "&ratingMatrixId=" + ratingMatrixId).Result;
+                string apiUrl = "api/liability/rating/populatecovergroupdetails";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl+ "?coverFlag=" + coverFlag + "&ratingMatrixId=" + ratingMatrixId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -59,8 +59,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/updateliabilitydetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, liability).Result;
+                string apiUrl = "api/liability/rating/updateliabilitydetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, liability).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -78,8 +78,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/loaddocumentlibrary";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url ).Result;
+                string apiUrl = "api/liability/rating/loaddocumentlibrary";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl ).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -97,8 +97,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/saveratingmatrixdetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, liability).Result;
+                string apiUrl = "api/liability/rating/saveratingmatrixdetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, liability).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -117,8 +117,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/updatepropertycoverdetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, liability).Result;
+                string apiUrl = "api/liability/rating/updatepropertycoverdetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, liability).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -136,8 +136,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/deleteratingmatrix";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url ,liability).Result;
+                string apiUrl = "api/liability/rating/deleteratingmatrix";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl ,liability).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -155,8 +155,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/deleteliabilitymastergroup";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, liability).Result;
+                string apiUrl = "api/liability/rating/deleteliabilitymastergroup";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, liability).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -174,8 +174,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/populateancillaryprizedescription";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/liability/rating/populateancillaryprizedescription";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -193,8 +193,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/populateancillaryprizevalue";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/liability/rating/populateancillaryprizevalue";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -212,8 +212,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLLiability"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/liability/rating/populatestandardsignpackage";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/liability/rating/populatestandardsignpackage";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)

@@ -20,8 +20,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populatepolicydetails";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/schememaster/populatepolicydetails";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -40,8 +40,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populateassignedratingmatrixtoschemes";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url + "?policyMasterId=" + policyMasterId).Result;
+                string apiUrl = "api/schememaster/populateassignedratingmatrixtoschemes";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -62,8 +62,8 @@ namespace HoleInOneAdminAPI.Controllers
 
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populateunderwriterreference";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url+"?userId="+userId).Result;
+                string apiUrl = "api/schememaster/populateunderwriterreference";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl+"?userId="+userId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -82,8 +82,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populatestaticvalue";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url+"?staticCategoryType="+staticCategoryType).Result;
+                string apiUrl = "api/schememaster/populatestaticvalue";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl+"?staticCategoryType="+staticCategoryType).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -102,8 +102,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populateratingmatrixnames";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/schememaster/populateratingmatrixnames";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -122,8 +122,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/savepolicydetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, policyMaster).Result;
+                string apiUrl = "api/schememaster/savepolicydetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, policyMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -142,8 +142,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/deletepolicydetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, policyMaster).Result;
+                string apiUrl = "api/schememaster/deletepolicydetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, policyMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -162,8 +162,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/saveassignedratingmatrixtoschemes";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, policyMaster).Result;
+                string apiUrl = "api/schememaster/saveassignedratingmatrixtoschemes";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, policyMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -182,8 +182,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/deleteassignedratingmatrixtoschemes";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, policyMaster).Result;
+                string apiUrl = "api/schememaster/deleteassignedratingmatrixtoschemes";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, policyMaster).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -202,8 +202,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSchemeMaster"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/schememaster/populatescheme";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url + "?policyMasterId=" + policyMasterId).Result;
+                string apiUrl = "api/schememaster/populatescheme";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl + "?policyMasterId=" + policyMasterId).Result;
                 return Ok(result);
             }
             catch (Exception ex)

@@ -21,8 +21,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 var objHttpClientHelper = new HttpClientHelper();
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLStaticCategory"];
-                string Url = "api/staticcategory/populatestaticcategoryvalues";
-                result = objHttpClientHelper.GetRequest(apiBaseUrl, Url + "?categoryId="+ categoryId).Result;
+                string apiUrl = "api/staticcategory/populatestaticcategoryvalues";
+                result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl + "?categoryId="+ categoryId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -43,8 +43,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 var objHttpClientHelper = new HttpClientHelper();
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLStaticCategory"];
-                string Url = "api/staticcategory/populatewitnesscontact";
-                result = objHttpClientHelper.GetRequest(apiBaseUrl, Url + "?witnessInvoiceBrokerId=" + witnessInvoiceBrokerId + "&witnessBrokerId=" + witnessBrokerId).Result;
+                string apiUrl = "api/staticcategory/populatewitnesscontact";
+                result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl + "?witnessInvoiceBrokerId=" + witnessInvoiceBrokerId + "&witnessBrokerId=" + witnessBrokerId).Result;
                 return Ok(result);
             }
             catch (Exception ex)

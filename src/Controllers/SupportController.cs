@@ -24,8 +24,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSupport"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/support/populatesupportservices";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url + "?declarationId=" + declarationId).Result;
+                string apiUrl = "api/support/populatesupportservices";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl + "?declarationId=" + declarationId).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -43,8 +43,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSupport"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/support/populatesignpackageversion";
-                var result = objHttpClientHelper.GetRequest(apiBaseUrl, Url).Result;
+                string apiUrl = "api/support/populatesignpackageversion";
+                var result = objHttpClientHelper.GetRequest(apiBaseUrl, apiUrl).Result;
                 return Ok(result);
             }
             catch (Exception ex)
@@ -63,8 +63,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSupport"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/support/savesupportservicedetails";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url, supportService).Result;
+                string apiUrl = "api/support/savesupportservicedetails";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl, supportService).Result;
                 return Ok(result);
             }
             catch (Exception ex)

@@ -19,8 +19,8 @@ namespace HoleInOneAdminAPI.Controllers
             {
                 string apiBaseUrl = ConfigurationManager.AppSettings["APIBaseURLSynchronisation"];
                 var objHttpClientHelper = new HttpClientHelper();
-                string Url = "api/sync/synchronizedatabase";
-                var result = objHttpClientHelper.PostRequest(apiBaseUrl, Url ,null).Result;
+                string apiUrl = "api/sync/synchronizedatabase";
+                var result = objHttpClientHelper.PostRequest(apiBaseUrl, apiUrl ,null).Result;
                 return Ok(result);
             }
             catch (Exception ex)
