@@ -2671,10 +2671,10 @@ namespace HoleInOneAdminAPI.Controllers
                 // HttpContext.Current is available only under System.Web hosting, on the thread
                 // serving this request.
                 HttpRequest request = HttpContext.Current.Request;
-                var mastersSerivce = new MastersService();
+                var mastersService = new MastersService();
                 // MastersService turns the raw request into the document library payload. Anything
                 // it throws ends in the catch below.
-                var documentLibraryData = mastersSerivce.ExtractDocumentLibraryData(request);
+                var documentLibraryData = mastersService.ExtractDocumentLibraryData(request);
 
                 var apiBaseURL = ConfigurationManager.AppSettings.Get("APIBaseURLMasters");
                 HttpClientHelper httpClientHelper = new HttpClientHelper();

@@ -472,9 +472,9 @@ namespace HoleinOneAdminAPI.Controllers
         {
             try
             {
-                int user = 0;
-                user = Convert.ToInt32(((ClaimsIdentity)User.Identity).FindFirst("userId").Value);
-                return Ok(user);
+                int userId = 0;
+                userId = Convert.ToInt32(((ClaimsIdentity)User.Identity).FindFirst("userId").Value);
+                return Ok(userId);
             }
             catch (Exception e)
             {
